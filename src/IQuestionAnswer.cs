@@ -1,0 +1,14 @@
+using System;
+
+namespace Quariza.UAMS
+{
+    /// <summary>
+    /// A question paired with its answer.
+    /// </summary>
+    public interface IQuestionAnswer
+    {
+        int Order { get; }
+        IQuestion Question { get; }
+        IAnswer Answer { get; }
+    }
+}
