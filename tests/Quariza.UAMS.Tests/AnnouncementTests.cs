@@ -1,5 +1,4 @@
 using System;
-
 using System.Data;
 using Quariza.UAMS.DataAccess;
 using Quariza.UAMS.Presentation;

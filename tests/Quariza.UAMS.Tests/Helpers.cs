@@ -24,11 +24,45 @@ namespace Quariza.UAMS.Tests
     /// </summary>
     public class PlainItem : IQuestion, IQuestionAnswer
     {
-        public int Order { get { return 0; } }
-        public string Text { get { return null; } }
-        public bool Active { get { return false; } }
-        public IQuestion Question { get { return this; } }
-        public IAnswer Answer { get { return null; } }
+        public int Order
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public string Text
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public bool Active
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public IQuestion Question
+        {
+            get
+            {
+                return this;
+            }
+        }
+
+        public IAnswer Answer
+        {
+            get
+            {
+                return null;
+            }
+        }
     }
 
     /// <summary>
