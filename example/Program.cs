@@ -52,7 +52,15 @@ namespace Quariza.UAMS.Example
             Console.WriteLine("Administrator: " + PresentationConfig.isUserAdministrator());
 
             Announcement announcement = new Announcement(new Configuration());
-            DataSet announcements = announcement.GetAllAnnouncements();
+            DataSet announcements = null;
+            try
+            {
+                announcements = announcement.GetAllAnnouncements();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Help desk: " + e.Message);
+            }
             if (announcements == null)
             {
                 announcements = announcement.GetNoAnnouncements("No announcements.", DateTime.Now.ToShortDateString());

@@ -48,8 +48,8 @@ namespace Quariza.UAMS.Presentation
         /// </summary>
         public System.Data.DataSet GetAllAnnouncements()
         {
-            // Stays null when the lookup finds nothing or any step throws, so callers must test
-            // for null before binding.
+            // Stays null when the lookup finds nothing, so callers must test for null before
+            // binding; a failure of any step is thrown on to the caller.
             System.Data.DataSet dsAnnouncements = null;
             System.Data.DataTable dtAnnouncements = null;
             try
@@ -101,9 +101,9 @@ namespace Quariza.UAMS.Presentation
             }
             catch (Exception  e)
             {
-                // The exception is swallowed and the method returns null or whatever was built
-                // before the failure.
+                // The failure is passed on, so the caller never binds a half-built set.
                 String message = e.Message;
+                throw;
             }
             return dsAnnouncements;
         }

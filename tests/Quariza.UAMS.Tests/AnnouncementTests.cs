@@ -25,13 +25,13 @@ namespace Quariza.UAMS.Tests
         }
 
         [Fact]
-        public void GetAllAnnouncementsIsNullSinceTheHelpDeskRefusesTheDeveloperKey()
+        public void GetAllAnnouncementsPassesOnTheHelpDesksRefusalOfTheDeveloperKey()
         {
             DataConfig dataConfig = (DataConfig)System.Configuration.ConfigurationManager.GetSection("Data/GeneralSettings");
             Announcement announcement = new Announcement(new Configuration());
 
             Assert.Equal("Test.config", dataConfig.TrackItConfigFileName);
-            Assert.Null(announcement.GetAllAnnouncements());
+            Assert.Throws<UnauthorizedAccessException>(() => announcement.GetAllAnnouncements());
         }
 
         [Fact]
