@@ -99,10 +99,9 @@ namespace Quariza.UAMS.Presentation
                     dsAnnouncements.Tables.Add(dtAnnouncements);
                 }
             }
-            catch (Exception  e)
+            catch (Exception)
             {
                 // The failure is passed on, so the caller never binds a half-built set.
-                String message = e.Message;
                 throw;
             }
             return dsAnnouncements;
